@@ -1,0 +1,83 @@
+using System;
+using System.Text;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Reflection;
+using System.ComponentModel;
+
+namespace Dorlario.HoningHMI.Controls
+{
+    public static class EnumConstraintExtenssion
+    {
+        public static bool IsSet<TEnum>(this TEnum _this, TEnum flag) where TEnum : struct
+        {
+            return ((uint)Convert.ChangeType(_this, typeof(uint)) & (uint)Convert.ChangeType(flag, typeof(uint))) == (uint)Convert.ChangeType(flag, typeof(uint));
+        }
+    }
+    public class StaticFields
+    {
+        internal static Color BrareniaBlue = Color.FromArgb(53, 58, 144);
+        internal static Color BrareniaBlue80 = Color.FromArgb(93, 97, 166);
+        internal static Color BrareniaBlue60 = Color.FromArgb(134, 137, 188);
+        internal static Color PasswordProtectedColor = BrareniaBlue;
+        internal static Color UserProtectedColor = BrareniaBlue60;
+
+        private static bool designMode = false;
+        private static bool designModeIsSet = false;
+
+        internal static bool IsDesignMode(Control control)
+        {
+            var ret = designMode;
+            if (designModeIsSet == false)
+            {
+                while (control != null)
+                {
+                    var site = control.GetType().GetProperty("Site");
+                    if (site != null)
+                    {
+                        var obj = site.GetGetMethod().Invoke(control, new object[] { }) as ISite;
+                        if (obj != null && obj.DesignMode == true) { ret = true; break; }
+                    }
+
+                    control = control.Parent;
+                }
+            }
+
+            designModeIsSet = true;
+            designMode = ret;
+            return ret;
+        }
+
+        private static Texts _textValues = new Texts();
+        public static Texts TextValues { 
+            get { return _textValues; }
+            set {
+                _textValues = value;
+                StaticEvents.TextChangedEvent?.Invoke(null, EventArgs.Empty);
+            }
+        }
+
+
+        public static AccessPermissions.Settings AccessSettings = AccessPermissions.Settings.Load();
+        public static ControlSettingsCollection ControlSettings = ControlSettingsCollection.Load();
+
+        public static void Login(int permissions)
+        {
+            StaticEvents.ProtectionStatusEvent?.Invoke(null, new AccessPermissions.ProtectionStatusEventArgs(permissions, eChangedType.UserLogin));
+        }
+
+        public static int GenerateKey(string value)
+        {
+            byte[] keyList = Encoding.UTF8.GetBytes(value);
+            int keyValue = 0;          
+            foreach (byte b in keyList)
+            { keyValue += b; }
+
+
+            keyValue = keyValue * keyList[keyList.Length - 1] * keyList[keyList.Length - 2];
+            return keyValue;
+        }
+        internal static int LastLogInUserRights = 1;
+
+    }
+}
