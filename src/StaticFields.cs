@@ -63,6 +63,7 @@ namespace Dorlario.HoningHMI.Controls
 
         public static void Login(int permissions)
         {
+            LastLogInUserRights = permissions;
             StaticEvents.ProtectionStatusEvent?.Invoke(null, new AccessPermissions.ProtectionStatusEventArgs(permissions, eChangedType.UserLogin));
         }
 

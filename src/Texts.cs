@@ -1,4 +1,4 @@
-using Dorlario.HoningHMI.Controls.Chart;
+using Dorlario.HoningHMI.Controls.Charts;
 
 namespace Dorlario.HoningHMI.Controls
 {

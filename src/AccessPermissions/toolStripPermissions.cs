@@ -16,7 +16,12 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
         /// Static, so all instances share one admin login state and enable their settings items
         /// from it.
         /// </summary>
-        private static bool PasswordAdminLoggedIn;
+        internal static bool PasswordAdminLoggedIn;
+        /// <summary>
+        /// Password login (user or admin) of the whole application; newTextBox unlocks
+        /// password-protected fields from it.
+        /// </summary>
+        internal static bool PasswordLoggedIn;
         private BindingSource bindingSource = new BindingSource();
 
         private Interfaces.IAccessSettings controlSettings;
@@ -102,9 +107,8 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
             this.cb_ProtectionLevel.SelectedIndexChanged += this.cb_ProtectionLevel_SelectedIndexChanged;
             this.cb_Protected.SelectedIndexChanged += this.cb_Protected_SelectedIndexChanged;
             this.txt_Password.KeyPress += this.txt_Password_KeyPress;
-            // Stops the timer and broadcasts a logged-out status, so creating any instance resets
-            // the shared admin flag to false.
-            this.t_ResetProtection_Tick(null, EventArgs.Empty);
+            // Only stops the timer: a new instance leaves the login of the application as it is.
+            this.t_ResetProtection.Stop();
 
             StaticEvents.ProtectionStatusEvent +=StaticEvents_ProtectionStatusEvent;
             this.EnableControls(PasswordAdminLoggedIn);
@@ -271,6 +275,7 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
             {
                 //gesamte Applikation meldet sich am bzw. ab
                 PasswordAdminLoggedIn = args.LoggedInAdmin;
+                PasswordLoggedIn = args.LoggedIn;
                 if (StaticEvents.ProtectionStatusEvent != null)
                 {
                     StaticEvents.ProtectionStatusEvent(sender, args);

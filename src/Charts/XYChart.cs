@@ -7,6 +7,7 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 using Dorlario.HoningHMI.Controls.DrawElements;
+using Rectangle = System.Drawing.Rectangle;
 
 namespace Dorlario.HoningHMI.Controls.Charts {
 

@@ -16,7 +16,7 @@ namespace Dorlario.HoningHMI.Controls.MessageHandling
         public MessageEventArgs CallingEventArgs
         {
             get { return _callingEventArgs; }
-            internal set { SetEventArgs(value); }
+            set { SetEventArgs(value); }
         }
 
 
