@@ -24,7 +24,6 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
             if (this.Where(level => level.UserName == item.UserName).Any())
                 return false;
             base.Add(item);
-            this.OnListChanged(new ListChangedEventArgs(ListChangedType.ItemAdded, this.Count - 1));
             return true;
         }
         public bool Add(ProtectionLevel item, bool overrideExist)
@@ -51,8 +50,6 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
                 this.RemoveAt(this.IndexOf(QueryLevel(item.UserName)));
                 result = !this.Where(level => level.UserName == item.UserName).Any();
             }
-            // The event is raised even when nothing was removed, and always with index 0.
-            this.OnListChanged(new ListChangedEventArgs(ListChangedType.ItemDeleted, 0));
             return result;
         }
         public ProtectionLevel QueryLevel(string userName)

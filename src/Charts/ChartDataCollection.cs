@@ -99,17 +99,17 @@ namespace Dorlario.HoningHMI.Controls.Charts
             bool removed = base.Remove(item);
 
             // When this exact instance is not held, a held series with the same name is removed in
-            // its place.
+            // its place, and item stands for it from here on.
             if (!removed && this.Any(chartData => chartData.Name == item.Name))
             {
-                base.RemoveAt(IndexOf(QueryChart(item.Name)));
+                item = QueryChart(item.Name);
+                base.RemoveAt(IndexOf(item));
                 removed = !this.Any(chartData => chartData.Name == item.Name);
             }
 
             if (removed)
             {
-                // The unsubscribe and the RemovedChart event apply to the passed item, not to the
-                // instance that was actually removed.
+                // The unsubscribe and the RemovedChart event apply to the instance that was removed.
                 item.MeasValuesDataChangedEvent -= new EventHandler<ChangedChartDataEventArgs>(OnChangedChartDataEvent);
                 OnChangedChartDataEvent(this, new ChangedChartDataEventArgs(item, ChangedChartDataEventArgs.eChangedReason.RemovedChart));
             }

@@ -306,11 +306,10 @@ namespace Dorlario.HoningHMI.Controls.Charts {
         if (this.InvokeRequired) { this.BeginInvoke(new EventHandler<PaintEventArgs>(pl_chart_Paint), new object[] { sender, e }); return; }
 
             bool UseBitmap = true;
-            // The bitmap is recreated only when the clip size changes. It is sized to the clip
-            // rectangle but drawn at 0,0 with the full panel sizes, so a partial invalidation
-            // renders only the top-left part of the chart.
-            if (chartBitmap == null || chartBitmap.Width != e.ClipRectangle.Width || chartBitmap.Height != e.ClipRectangle.Height) {
-                chartBitmap = new Bitmap(e.ClipRectangle.Width, e.ClipRectangle.Height);
+            // The bitmap is recreated only when the panel size changes. The whole chart is drawn
+            // into it, so a partial invalidation shows the matching part of the chart.
+            if (chartBitmap == null || chartBitmap.Width != this.pl_chart.Width || chartBitmap.Height != this.pl_chart.Height) {
+                chartBitmap = new Bitmap(this.pl_chart.Width, this.pl_chart.Height);
                 Graphics.FromImage(chartBitmap).Clear(Color.White);
             }
             using (Graphics grid = UseBitmap ? Graphics.FromImage(chartBitmap) : e.Graphics) {
@@ -646,9 +645,12 @@ namespace Dorlario.HoningHMI.Controls.Charts {
             try {
                 if (this.dataCollection != null && this.dataCollection.Count > 0) {
                     
-                    // Pixels per X unit. Unlike the Y axes, equal X min and max are not widened
-                    // here. The resulting division by zero gives infinite coordinates, and the
-                    // series are skipped through the catch blocks.
+                    // Pixels per X unit. Equal X min and max are widened as on the Y axes, after
+                    // actMin and actMax have been stored.
+                    if (minX == maxX) {
+                        minX -= 1;
+                        maxX += 1;
+                    }
                     float xZoom = (float)width / (maxX - minX);
 
                     this.Config["X"] = new AxisSettings(this.Config["X"]) { actZoom = xZoom };
@@ -1086,10 +1088,10 @@ namespace Dorlario.HoningHMI.Controls.Charts {
                     break;
                 case ChartDataCollection.ChangedChartDataEventArgs.eChangedReason.RemovedChart:
                 case ChartDataCollection.ChangedChartDataEventArgs.eChangedReason.AddedChartPoints:
+                case ChartDataCollection.ChangedChartDataEventArgs.eChangedReason.RemovedChartPoints:
                     this.InvalidateCtrl(true);
                     break;
                 case ChartDataCollection.ChangedChartDataEventArgs.eChangedReason.ChangedSettings:
-                case ChartDataCollection.ChangedChartDataEventArgs.eChangedReason.RemovedChartPoints:
                     break;
                 default:
                     break;

@@ -41,9 +41,7 @@ namespace Dorlario.HoningHMI.Controls.DrawElements
         public void SetYPos(float yPos)
         {
             var Offset = yPos - this.GetYPos();
-            // The offset is cut to whole pixels toward zero. 2.7 moves by 2, so the centre can
-            // land up to a pixel short.
-            this.Move(0, (int)Offset);
+            this.Move(0, Offset);
         }
     }
 }
