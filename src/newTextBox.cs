@@ -38,13 +38,20 @@ namespace Dorlario.HoningHMI.Controls
         public newTextBox()
         {
             InitializeComponent();
+            // Mono gives every TextBox a ContextMenu of its own, which would cover this one.
+            this.ContextMenu = null;
 
-            // The Access Permissions item of the embedded toolStripPermissions joins this menu.
+            // The Access Permissions item of the embedded toolStripPermissions moves to this menu
+            // (Mono leaves an added item in its old menu, so it is taken out first).
+            this.permissions.ContextMenuStrip.Items.Remove(this.permissions.toolStripAccessItem);
             this.contextMenuStrip.Items.Add(this.permissions.toolStripAccessItem);
             this.contextMenuStrip.Opening += this.permissions.ContextMenuStrip_Opening;
             this.contextMenuStrip.Closing += this.permissions.ContextMenuStrip_Closing;
             this.permissions.ControlSettings = this.tolerances;
             this.permissions.ProtectionStatusEvent += this.permissions_ProtectionStatusEvent;
+            this.toolStripTolerances.DropDown.PreviewKeyDown += this.permissions.txt_Password_PreviewKeyDown;
+            this.txt_ChangeMinValue.Control.PreviewKeyDown += this.permissions.txt_Password_PreviewKeyDown;
+            this.txt_ChangeMaxValue.Control.PreviewKeyDown += this.permissions.txt_Password_PreviewKeyDown;
 
             this.Texte();
             StaticEvents.TextChangedEvent += this.StaticEvents_TextChangedEvent;

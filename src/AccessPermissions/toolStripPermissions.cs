@@ -107,6 +107,8 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
             this.cb_ProtectionLevel.SelectedIndexChanged += this.cb_ProtectionLevel_SelectedIndexChanged;
             this.cb_Protected.SelectedIndexChanged += this.cb_Protected_SelectedIndexChanged;
             this.txt_Password.KeyPress += this.txt_Password_KeyPress;
+            this.toolStripPasswordProtection.DropDown.PreviewKeyDown += this.txt_Password_PreviewKeyDown;
+            this.txt_Password.Control.PreviewKeyDown += this.txt_Password_PreviewKeyDown;
             // Only stops the timer: a new instance leaves the login of the application as it is.
             this.t_ResetProtection.Stop();
 
@@ -183,6 +185,16 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
 
         private void cb_Protected_SelectedIndexChanged(object sender, EventArgs e)
         {
+        }
+
+        /// <summary>
+        /// Mono's menus take Enter as a click on the selected item; marked as an input key for the
+        /// menu and the box, it reaches KeyPress. Used for newTextBox's menu boxes too.
+        /// </summary>
+        internal void txt_Password_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+                e.IsInputKey = true;
         }
 
         private void txt_Password_KeyPress(object sender, KeyPressEventArgs e)
