@@ -51,6 +51,30 @@ namespace Dorlario.HoningHMI.Controls.Tests
         }
 
         [Fact]
+        public void XYChart_AxesAndTitlesKeepTheirLayoutOnAPartialRepaint()
+        {
+            XYChart chart = ChartWith(new PointF(0, 0), new PointF(10, 10));
+            using (Hmi.Show(chart))
+            {
+                foreach (string name in new[] { "pl_XAxis", "pl_XAxisLabel", "pl_Y1Axis" })
+                {
+                    // the half of the panel that holds labels is repainted alone, as after a menu closed over it
+                    Panel panel = Hmi.Find<Panel>(chart, name);
+                    Rectangle half = name == "pl_Y1Axis" ? new Rectangle(0, 0, panel.Width, panel.Height / 2) : new Rectangle(panel.Width / 2, 0, panel.Width / 2, panel.Height);
+                    Bitmap whole = Hmi.Paint(panel, panel.ClientRectangle);
+                    Bitmap part = Hmi.Paint(panel, half);
+                    Assert.True(Hmi.CountPixels(whole, half, c => c.ToArgb() != Color.Gray.ToArgb()) > 0, name);
+                    int differing = 0;
+                    for (int x = half.Left; x < half.Right; x++)
+                        for (int y = half.Top; y < half.Bottom; y++)
+                            if (whole.GetPixel(x, y) != part.GetPixel(x, y))
+                                differing++;
+                    Assert.True(differing == 0, name + ": " + differing + " pixels differ");
+                }
+            }
+        }
+
+        [Fact]
         public void XYChart_DrawsASeriesWhosePointsShareOneX()
         {
             XYChart chart = ChartWith(new PointF(5, 1), new PointF(5, 9));

@@ -126,6 +126,7 @@ namespace Dorlario.HoningHMI.Controls.Tests
             using (Graphics g = Graphics.FromImage(bitmap))
             {
                 g.Clear(Color.Gray);
+                g.SetClip(clip);
                 Raise(control, "OnPaint", new PaintEventArgs(g, clip));
             }
             return bitmap;

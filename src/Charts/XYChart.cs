@@ -331,7 +331,7 @@ namespace Dorlario.HoningHMI.Controls.Charts {
             e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
             Single minX = this.Config["X"].Auto ? dataCollection.GetXMin() : this.Config["X"].min;
             Single maxX = this.Config["X"].Auto ? dataCollection.GetXMax() : this.Config["X"].max;
-            this.DrawVerticalAxis(e.Graphics, minX, maxX, true, this.p2);
+            this.DrawVerticalAxis(e.Graphics, this.pl_XAxis.ClientSize, minX, maxX, true, this.p2);
         }
 
         private void pl_Y1Axis_Paint(object sender, PaintEventArgs e) {
@@ -340,7 +340,7 @@ namespace Dorlario.HoningHMI.Controls.Charts {
             e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
             Single minY = this.Config["Y1"].Auto ? dataCollection.GetYMin(false) : this.Config["Y1"].min;
             Single maxY = this.Config["Y1"].Auto ? dataCollection.GetYMax(false) : this.Config["Y1"].max;
-            this.DrawHorizontalAxis(e.Graphics, minY, maxY, true, this.p2);
+            this.DrawHorizontalAxis(e.Graphics, this.pl_Y1Axis.ClientSize, minY, maxY, true, this.p2);
         }
 
         private void pl_Y2Axis_Paint(object sender, PaintEventArgs e) {
@@ -372,7 +372,7 @@ namespace Dorlario.HoningHMI.Controls.Charts {
 
             Single minY = this.Config["Y2"].Auto ? dataCollection.GetYMin(true) : this.Config["Y2"].min;
             Single maxY = this.Config["Y2"].Auto ? dataCollection.GetYMax(true) : this.Config["Y2"].max;
-            this.DrawHorizontalAxis(e.Graphics, minY, maxY, true, this.p2);
+            this.DrawHorizontalAxis(e.Graphics, this.pl_Y2Axis.ClientSize, minY, maxY, true, this.p2);
         }
         #endregion
 
@@ -380,22 +380,22 @@ namespace Dorlario.HoningHMI.Controls.Charts {
         private void pl_Y1AxisLabel_Paint(object sender, PaintEventArgs e) {
 
         if (this.InvokeRequired) { this.BeginInvoke(new EventHandler<PaintEventArgs>(pl_Y1AxisLabel_Paint), new object[] { sender, e }); return; }
-            this.DrawAxisTitle(this.AxisTitles["Y1"], e.Graphics, true);
+            this.DrawAxisTitle(this.AxisTitles["Y1"], e.Graphics, this.pl_Y1AxisLabel.ClientSize, true);
         }
 
         private void pl_Y2AxisLabel_Paint(object sender, PaintEventArgs e) {
 
             if (this.InvokeRequired) { this.BeginInvoke(new EventHandler<PaintEventArgs>(pl_Y2AxisLabel_Paint), new object[] { sender, e }); return; }
-            this.DrawAxisTitle(this.AxisTitles["Y2"], e.Graphics, true);
+            this.DrawAxisTitle(this.AxisTitles["Y2"], e.Graphics, this.pl_Y2AxisLabel.ClientSize, true);
         }
 
         private void pl_XAxisLabel_Paint(object sender, PaintEventArgs e) {
 
         if (this.InvokeRequired) { this.BeginInvoke(new EventHandler<PaintEventArgs>(pl_XAxisLabel_Paint), new object[] { sender, e }); return; }
-            this.DrawAxisTitle(this.AxisTitles["X"], e.Graphics, false);
+            this.DrawAxisTitle(this.AxisTitles["X"], e.Graphics, this.pl_XAxisLabel.ClientSize, false);
         }
 
-        private void DrawAxisTitle(string sText, Graphics g, bool vertical = true) {
+        private void DrawAxisTitle(string sText, Graphics g, SizeF size, bool vertical = true) {
             g.SmoothingMode = SmoothingMode.AntiAlias;
 
 
@@ -408,12 +408,12 @@ namespace Dorlario.HoningHMI.Controls.Charts {
             if (vertical) {
                 // After a 180° turn, the rectangle has to start at minus the width and height to
                 // land back inside the panel. The vertical text then reads from bottom to top.
-                pLocation = new PointF(-g.VisibleClipBounds.Width, -g.VisibleClipBounds.Height);
+                pLocation = new PointF(-size.Width, -size.Height);
                 sf.FormatFlags |= StringFormatFlags.DirectionVertical;
                 g.RotateTransform(180);
             }
 
-            RectangleF r = new RectangleF(pLocation, new SizeF(g.VisibleClipBounds.Width, g.VisibleClipBounds.Height));
+            RectangleF r = new RectangleF(pLocation, size);
             g.DrawString(sText, this.labelFont, Brushes.Black, r, sf);
         }
         #endregion
@@ -426,7 +426,7 @@ namespace Dorlario.HoningHMI.Controls.Charts {
 
 
         #region Axes Drawing
-        private void DrawVerticalAxis(Graphics g, double xMin, double xMax, bool text, Pen p, bool drawGrid = true, bool drawZeroLine = true) {
+        private void DrawVerticalAxis(Graphics g, SizeF size, double xMin, double xMax, bool text, Pen p, bool drawGrid = true, bool drawZeroLine = true) {
 
             // A zero-width range is widened by 1 on each side to avoid dividing by zero. For
             // example, 5..5 becomes 4..6.
@@ -435,7 +435,7 @@ namespace Dorlario.HoningHMI.Controls.Charts {
                 xMax += 1;
             }
 
-            float xMaxData = g.VisibleClipBounds.Width;
+            float xMaxData = size.Width;
 
             double xZoom = xMaxData / (xMax - xMin);
 
@@ -451,11 +451,11 @@ namespace Dorlario.HoningHMI.Controls.Charts {
 
                 float stringHeight = g.MeasureString(smin, this.koordinatenSystemFont).Height;
                 if (text) {
-                    g.DrawString(String.Format("{0:##0.0}", smin), this.koordinatenSystemFont, Brushes.Black, x, g.VisibleClipBounds.Height - stringHeight);
+                    g.DrawString(String.Format("{0:##0.0}", smin), this.koordinatenSystemFont, Brushes.Black, x, size.Height - stringHeight);
                 }
 
                 if (drawGrid) {
-                    g.DrawLine(p, x, 0, x, g.VisibleClipBounds.Height);
+                    g.DrawLine(p, x, 0, x, size.Height);
                 }
             }
 
@@ -464,18 +464,18 @@ namespace Dorlario.HoningHMI.Controls.Charts {
                 // Distance from the left edge to X = 0. This holds only because xMin is negative
                 // in this branch.
                 float xNullLine = (float)(Math.Abs(xMin) * xZoom);
-                g.DrawLine(this.p3, xNullLine, 0, xNullLine, g.VisibleClipBounds.Height);
+                g.DrawLine(this.p3, xNullLine, 0, xNullLine, size.Height);
             }
         }
 
-        private void DrawHorizontalAxis(Graphics g, Double yMin, Double yMax, bool text, Pen p, bool drawGrid = true, bool drawZeroLine = true) {
+        private void DrawHorizontalAxis(Graphics g, SizeF size, Double yMin, Double yMax, bool text, Pen p, bool drawGrid = true, bool drawZeroLine = true) {
 
             if (yMin == yMax) {
                 yMin -= 1;
                 yMax += 1;
             }
 
-            float yMaxData = g.VisibleClipBounds.Height;
+            float yMaxData = size.Height;
 
             // Two pixels are left free at the bottom, matching the data scaling in DrawChartData,
             // so that grid and curves line up.
@@ -495,7 +495,7 @@ namespace Dorlario.HoningHMI.Controls.Charts {
                     g.DrawString(String.Format("{0:##0.0}", s), this.koordinatenSystemFont, Brushes.Black, 0, y - FStringHeigth);
 
                 if (drawGrid)
-                    g.DrawLine(p, 0, y, g.VisibleClipBounds.Width, y);
+                    g.DrawLine(p, 0, y, size.Width, y);
             }
 
 
@@ -503,7 +503,7 @@ namespace Dorlario.HoningHMI.Controls.Charts {
             if (yMin < 0 && yMax > 0 && drawZeroLine) {
                 // Same as yMaxData - 2 - (0 - yMin) * yZoom, which is the screen row of Y = 0.
                 float yNullLinie = (float)(yMaxData - 2 + yMin * yZoom);
-                g.DrawLine(this.p3, 0, yNullLinie, g.VisibleClipBounds.Width, yNullLinie);
+                g.DrawLine(this.p3, 0, yNullLinie, size.Width, yNullLinie);
             }
         }
 
@@ -579,7 +579,7 @@ namespace Dorlario.HoningHMI.Controls.Charts {
             Single maxX = this.Config["X"].Auto ? dataCollection.GetXMax() : this.Config["X"].max;
 
             if (this.cMS_Chart_ShowGrid.Checked || this.cMS_Chart_ShowZeroLine.Checked) {
-                this.DrawVerticalAxis(grid, minX, maxX, false, this.p1, this.cMS_Chart_ShowGrid.Checked, this.cMS_Chart_ShowZeroLine.Checked);
+                this.DrawVerticalAxis(grid, grid.VisibleClipBounds.Size, minX, maxX, false, this.p1, this.cMS_Chart_ShowGrid.Checked, this.cMS_Chart_ShowZeroLine.Checked);
             }
 
             if(this.WithYAxis){
@@ -591,7 +591,7 @@ namespace Dorlario.HoningHMI.Controls.Charts {
             Single maxY = this.Config["Y1"].Auto ? dataCollection.GetYMax(false) : this.Config["Y1"].max;
 
             if (this.cMS_Chart_ShowGrid.Checked || this.cMS_Chart_ShowZeroLine.Checked) {
-                this.DrawHorizontalAxis(grid, minY, maxY, false, this.p1, this.cMS_Chart_ShowGrid.Checked, this.cMS_Chart_ShowZeroLine.Checked);
+                this.DrawHorizontalAxis(grid, grid.VisibleClipBounds.Size, minY, maxY, false, this.p1, this.cMS_Chart_ShowGrid.Checked, this.cMS_Chart_ShowZeroLine.Checked);
             }
 
             if (this.WithXAxis) {
