@@ -231,9 +231,20 @@ namespace Dorlario.HoningHMI.Controls.Tests
         [Fact]
         public void Settings_SavedOnChangeAndLoadedBack()
         {
-            StaticFields.AccessSettings.Time = 600000;
-            Assert.Equal(600000, Settings.Load().Time);
-            StaticFields.AccessSettings.Time = 300000;
+            // the saved users replace the defaults: a changed one stays changed, a deleted one deleted
+            Settings saved = Settings.Load();
+            saved.ProtectionLevels.Remove(saved.ProtectionLevels.QueryLevel("Production"));
+            saved.ProtectionLevels.QueryLevel("Operator").Rights = 4095;
+            saved.Time = 600000;
+            Settings loaded = Settings.Load();
+            Assert.Equal(600000, loaded.Time);
+            Assert.Equal(4095, loaded.ProtectionLevels.QueryLevel("Operator").Rights);
+            Assert.False(loaded.ProtectionLevels.Exists("Production"));
+
+            // an unreadable file gives the defaults
+            System.IO.File.WriteAllText(Settings.Filename, "?");
+            Assert.Equal(15, Settings.Load().ProtectionLevels.QueryLevel("Operator").Rights);
+            StaticFields.AccessSettings.Save();
         }
         #endregion
 

@@ -31,6 +31,9 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
             specialPermission         = false;
 
             protectionLevels = new ProtectionLevelCollection();
+            // While Load reads the file, the saved users are the list; the defaults stay out.
+            if (Settings.saveLocked)
+                return;
             protectionLevels.Add(new ProtectionLevel
             {
                 UserName= "Production",
