@@ -224,7 +224,13 @@ namespace Dorlario.HoningHMI.Controls.Tests
                 });
                 Hmi.Click(Hmi.Find<Button>(users, "btn_Properties"));
                 Assert.Equal(CryptoLib.CryptString("g2"), grinder.Password);
-                StaticFields.AccessSettings.ProtectionLevels.Remove(grinder);
+
+                // Delete asks first; answered Yes, the user leaves the grid, the list and the file
+                Hmi.OnDialog<Form>(question => question.DialogResult = DialogResult.Yes);
+                Hmi.Click(Hmi.Find<Button>(users, "btn_Delete"));
+                Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => r.DataBoundItem == grinder);
+                Assert.False(StaticFields.AccessSettings.ProtectionLevels.Exists("Grinder"));
+                Assert.False(Settings.Load().ProtectionLevels.Exists("Grinder"));
             }
         }
 

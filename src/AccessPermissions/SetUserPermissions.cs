@@ -95,9 +95,9 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
                 // row is the only one.
                 if (MessageBox.Show(string.Format("Soll der Benutzer {0} wirklich gelöscht werden?", ((ProtectionLevel)dataGridView1.SelectedRows[0].DataBoundItem).UserName), "Achtung:", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                 {
-                    // Removing the bound row also removes the item from the shared list, which is
-                    // then saved.
-                    dataGridView1.Rows.Remove(dataGridView1.SelectedRows[0]);
+                    // Removed through the binding source, the item leaves the shared list and its
+                    // row, and the list is then saved.
+                    bindingSource.Remove(dataGridView1.SelectedRows[0].DataBoundItem);
                     StaticFields.AccessSettings.Save();
                 }
             }
