@@ -220,6 +220,8 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
             string pw = StaticFields.AccessSettings.Password;
             string defaultPw = StaticFields.AccessSettings.AdminPassword;
             string cryptString = CryptoLib.CryptString(this.txt_Password.Text);
+            // Stopped first, so that a login starts a full countdown and a wrong entry ends it.
+            this.t_ResetProtection.Stop( );
 
             if (pw == cryptString)
             {
@@ -241,8 +243,7 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
             }
             else
             {
-                // A wrong entry broadcasts a logged-out status, but it does not stop a running
-                // timer.
+                // A wrong entry broadcasts a logged-out status.
                 this.txt_Password.BackColor = Color.Red;
 
                 this.OnProtectionStatusEvent( this, new ProtectionStatusEventArgs( false, false, eChangedType.PasswortLogin ) );
