@@ -579,7 +579,7 @@ namespace Dorlario.HoningHMI.Controls.Charts {
             Single maxX = this.Config["X"].Auto ? dataCollection.GetXMax() : this.Config["X"].max;
 
             if (this.cMS_Chart_ShowGrid.Checked || this.cMS_Chart_ShowZeroLine.Checked) {
-                this.DrawVerticalAxis(grid, grid.VisibleClipBounds.Size, minX, maxX, false, this.p1, this.cMS_Chart_ShowGrid.Checked, this.cMS_Chart_ShowZeroLine.Checked);
+                this.DrawVerticalAxis(grid, new SizeF(width, height), minX, maxX, false, this.p1, this.cMS_Chart_ShowGrid.Checked, this.cMS_Chart_ShowZeroLine.Checked);
             }
 
             if(this.WithYAxis){
@@ -591,7 +591,7 @@ namespace Dorlario.HoningHMI.Controls.Charts {
             Single maxY = this.Config["Y1"].Auto ? dataCollection.GetYMax(false) : this.Config["Y1"].max;
 
             if (this.cMS_Chart_ShowGrid.Checked || this.cMS_Chart_ShowZeroLine.Checked) {
-                this.DrawHorizontalAxis(grid, grid.VisibleClipBounds.Size, minY, maxY, false, this.p1, this.cMS_Chart_ShowGrid.Checked, this.cMS_Chart_ShowZeroLine.Checked);
+                this.DrawHorizontalAxis(grid, new SizeF(width, height), minY, maxY, false, this.p1, this.cMS_Chart_ShowGrid.Checked, this.cMS_Chart_ShowZeroLine.Checked);
             }
 
             if (this.WithXAxis) {
