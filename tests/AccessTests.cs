@@ -160,6 +160,19 @@ namespace Dorlario.HoningHMI.Controls.Tests
             Hmi.Pump(600);
             Assert.False(other.ReadOnly);
         }
+
+        [Fact]
+        public void PasswordLogin_ThroughAnotherFieldEndsTheEarlierCountdown()
+        {
+            newTextBox first = Field(8, eProtection.PasswordProtected);
+            newTextBox second = Field(9, eProtection.PasswordProtected);
+            StaticFields.AccessSettings.Time = 200;
+            Hmi.PasswordLogin(first, "mtx");
+            StaticFields.AccessSettings.Time = 300000;
+            Hmi.PasswordLogin(second, "mtx");
+            Hmi.Pump(600);
+            Assert.False(first.ReadOnly);
+        }
         #endregion
 
         #region Settings dialogs

@@ -161,6 +161,9 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
 
         private void StaticEvents_ProtectionStatusEvent(object sender, ProtectionStatusEventArgs e)
         {
+            // A login status from another instance ends this one's countdown: the last login's runs.
+            if (sender != this && e.ChangedType == eChangedType.PasswortLogin)
+                this.t_ResetProtection.Stop( );
             EnableControls(PasswordAdminLoggedIn);
         }
 
@@ -220,7 +223,7 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
             string pw = StaticFields.AccessSettings.Password;
             string defaultPw = StaticFields.AccessSettings.AdminPassword;
             string cryptString = CryptoLib.CryptString(this.txt_Password.Text);
-            // Stopped first, so that a login starts a full countdown and a wrong entry ends it.
+            // Stopped first, so that a login starts a full countdown; a wrong entry ends every countdown.
             this.t_ResetProtection.Stop( );
 
             if (pw == cryptString)
