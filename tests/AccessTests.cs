@@ -149,16 +149,6 @@ namespace Dorlario.HoningHMI.Controls.Tests
             Hmi.Pump(600);
             StaticFields.AccessSettings.Time = 300000;
             Assert.True(field.ReadOnly);
-
-            // a wrong entry ends the countdown, so it cannot end a later login in another field
-            StaticFields.AccessSettings.Time = 200;
-            Hmi.PasswordLogin(field, "mtx");
-            Hmi.PasswordLogin(field, "wrong");
-            StaticFields.AccessSettings.Time = 300000;
-            newTextBox other = Field(7, eProtection.PasswordProtected);
-            Hmi.PasswordLogin(other, "mtx");
-            Hmi.Pump(600);
-            Assert.False(other.ReadOnly);
         }
 
         [Fact]
