@@ -180,10 +180,19 @@ namespace Dorlario.HoningHMI.Controls.Tests
                 protection.Checked = true;
                 Assert.True(field.ReadOnly);
 
-                Hmi.Find<TextBox>(form, "txt_oldPassword").Text = "mtx";
+                // OK stays off until the old password is right, and the developer entry needs it too
+                Hmi.Find<TabControl>(form, "tabControl").SelectedIndex = 1;
+                Button ok = Hmi.Find<Button>(Hmi.Find<SetNewPassword>(form, "setNewPassword"), "btn_OK");
+                ok.PerformClick();
+                Assert.Equal(CryptoLib.CryptString("mtx"), StaticFields.AccessSettings.Password);
+                Hmi.Find<TextBox>(form, "txt_oldPassword").Text = "Feldmann";
+                Hmi.Find<TextBox>(form, "txt_newPassword1").Text = "Development";
+                Assert.False(StaticFields.AccessSettings.SpecialPermission);
+
                 Hmi.Find<TextBox>(form, "txt_newPassword1").Text = "new";
                 Hmi.Find<TextBox>(form, "txt_newPassword2").Text = "new";
-                Hmi.Click(Hmi.Find<Button>(Hmi.Find<SetNewPassword>(form, "setNewPassword"), "btn_OK"));
+                Hmi.Find<TextBox>(form, "txt_oldPassword").Text = "mtx";
+                Hmi.Click(ok);
                 form.Close();
             }
 

@@ -99,14 +99,14 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
                 btn_OK.Enabled = true;
 
 
-            // Einmalige Freigabe "spezieller Eingaben" für Entwickler
-            else if (txt_oldPassword.Text == "Feldmann" && txt_newPassword1.Text == "Development")
+            // Einmalige Freigabe "spezieller Eingaben" für Entwickler, mit dem gültigen Passwort
+            else if (StaticFields.AccessSettings.Password == CryptoLib.CryptString(txt_oldPassword.Text) && txt_newPassword1.Text == "Development")
             {
                 StaticFields.AccessSettings.SpecialPermission = true;
                 txt_newPassword2.BackColor = Color.Blue;
             }
 
-            else if (txt_oldPassword.Text == "Feldmann" && txt_newPassword1.Text == "DevelopmentOff")
+            else if (StaticFields.AccessSettings.Password == CryptoLib.CryptString(txt_oldPassword.Text) && txt_newPassword1.Text == "DevelopmentOff")
             {
                 StaticFields.AccessSettings.SpecialPermission = false;
                 txt_newPassword2.BackColor = Color.Blue;
@@ -200,6 +200,7 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
             // 
             // btn_OK
             // 
+            this.btn_OK.Enabled = false;
             this.btn_OK.Location = new System.Drawing.Point(280, 68);
             this.btn_OK.Name = "btn_OK";
             this.btn_OK.Size = new System.Drawing.Size(75, 23);
