@@ -94,6 +94,16 @@ namespace Dorlario.HoningHMI.Controls.Tests
             Hmi.PasswordLogin(restarted, "mtx");
             Assert.False(restarted.ReadOnly);
             Assert.False(first.ReadOnly);
+
+            // with no users, closing the menu keeps the field's rights
+            ProtectionLevel[] users = StaticFields.AccessSettings.ProtectionLevels.ToArray();
+            StaticFields.AccessSettings.ProtectionLevels.Clear();
+            newTextBox noUsers = Field(10, eProtection.UserProtected, 15);
+            noUsers.ContextMenuStrip.Show(noUsers, Point.Empty);
+            noUsers.ContextMenuStrip.Close();
+            foreach (ProtectionLevel user in users)
+                StaticFields.AccessSettings.ProtectionLevels.Add(user);
+            Assert.Equal(15, ControlSettingsCollection.Load().Query(10).ProtectionRights);
         }
 
         [Fact]

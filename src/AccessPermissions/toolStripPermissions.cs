@@ -118,7 +118,8 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
 
         /// <summary>
         /// Writes the selections back and raises SettingsChanged only if at least one differs. The
-        /// casts require both boxes to hold a selection.
+        /// protection cast requires a selection; with no users the level box has none and leaves
+        /// the rights as they are.
         /// </summary>
         internal void ContextMenuStrip_Closing(object sender, ToolStripDropDownClosingEventArgs e)
         {
@@ -126,7 +127,7 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
             {
                 bool anyChanged = false;
 
-                if (this.controlSettings.ProtectionRights != (int)this.cb_ProtectionLevel.ComboBox.SelectedValue)
+                if (this.cb_ProtectionLevel.ComboBox.SelectedValue != null && this.controlSettings.ProtectionRights != (int)this.cb_ProtectionLevel.ComboBox.SelectedValue)
                 {
                     this.controlSettings.ProtectionRights = (int)this.cb_ProtectionLevel.ComboBox.SelectedValue;
                     anyChanged = true;
