@@ -313,6 +313,13 @@ namespace Dorlario.HoningHMI.Controls.Tests
             Assert.True(levels.Remove(new ProtectionLevel { UserName = "User 1" }));
             Assert.Equal(2, changes);
             Assert.Empty(levels);
+
+            // a generated name passes over the names in use
+            levels.Add(new ProtectionLevel());
+            levels.Add(new ProtectionLevel());
+            levels.RemoveAt(0);
+            Assert.True(levels.Add(new ProtectionLevel()));
+            Assert.Equal(new[] { "User 2", "User 3" }, levels.Select(l => l.UserName));
         }
 
         [Fact]

@@ -18,8 +18,10 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
             if (string.IsNullOrEmpty(item.UserName))
             {
                 // An empty name becomes "User n" with n = Count + 1, e.g. "User 3" in a list of
-                // two.
-                item.UserName = "User " + (this.Count + 1).ToString();
+                // two, or the next n whose name is free.
+                int n = this.Count + 1;
+                while (this.Exists("User " + n.ToString())) { n++; }
+                item.UserName = "User " + n.ToString();
             }
             if (this.Where(level => level.UserName == item.UserName).Any())
                 return false;
@@ -30,7 +32,9 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
         {
             if (string.IsNullOrEmpty(item.UserName))
             {
-                item.UserName = "User " + (this.Count + 1).ToString();
+                int n = this.Count + 1;
+                while (this.Exists("User " + n.ToString())) { n++; }
+                item.UserName = "User " + n.ToString();
             }
             // Without overrideExist an existing name makes the later Add refuse the item.
             if (overrideExist && this.Where(level => level.UserName == item.UserName).Any())
