@@ -283,6 +283,8 @@ namespace Dorlario.HoningHMI.Controls.Tests
             System.IO.File.WriteAllText(Settings.Filename, "?");
             Assert.Equal(15, Settings.Load().ProtectionLevels.QueryLevel("Operator").Rights);
             StaticFields.AccessSettings.Save();
+            // and stays beside the file that the defaults are then saved to
+            Assert.Equal("?", System.IO.File.ReadAllText(Settings.Filename + ".bak"));
         }
         #endregion
 

@@ -79,9 +79,9 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
 				{
 					Settings.saveLocked = true;
 
-					FileStream stream = new FileStream(Settings.Filename, FileMode.Open, FileAccess.Read);
-					string s = new BinaryReader(stream).ReadString();
-					stream.Close();
+					string s;
+					using (FileStream stream = new FileStream(Settings.Filename, FileMode.Open, FileAccess.Read))
+						s = new BinaryReader(stream).ReadString();
 
 					byte[] bytesA = Convert.FromBase64String(s);
 					string s2 = Encoding.UTF8.GetString(bytesA);
@@ -91,8 +91,11 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
 					return (Settings)xmlSerializer.Deserialize(sr);
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
+				// A damaged file is kept beside the defaults, which the next change saves in its place.
+				System.Diagnostics.Trace.WriteLine("Settings.Load: " + ex.Message);
+				try { File.Copy(Settings.Filename, Settings.Filename + ".bak", true); } catch { }
 			}
 			finally
 			{
