@@ -125,6 +125,10 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                StaticEvents.TextChangedEvent -= StaticEvents_TextChangedEvent;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -15,6 +15,12 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
         /// <param name="disposing">True, wenn verwaltete Ressourcen gelöscht werden sollen; andernfalls False.</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                // The shared user list outlives the grid: unbound, it no longer reports to it.
+                bindingSource.DataSource = null;
+                StaticEvents.TextChangedEvent -= StaticEvents_TextChangedEvent;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -71,6 +71,7 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
                 bindingSource.Add(uS.GetUser());
                 StaticFields.AccessSettings.Save();
             }
+            uS.Dispose();
         }
 
         private void btn_Properties_Click(object sender, EventArgs e)
@@ -84,6 +85,7 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
                     uS.GetUser();
                     StaticFields.AccessSettings.Save();
                 }
+                uS.Dispose();
             }
         }
 

@@ -181,6 +181,7 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
         {
             AccessPermissionsForm aPF = new AccessPermissionsForm();
             aPF.ShowDialog();
+            aPF.Dispose();
         }
 
         private void cb_ProtectionLevel_SelectedIndexChanged(object sender, EventArgs e)
