@@ -137,7 +137,14 @@ namespace Dorlario.HoningHMI.Controls.Tests
                 Hmi.Type(Hmi.Find<newTextBox>(dialog, "txt_Max"), "40");
                 // the min box is capped at the current max
                 Hmi.Type(Hmi.Find<newTextBox>(dialog, "txt_Min"), "99");
-                dialog.Hide();
+                // a user's close hides it for the next time; an application exit closes it
+                FormClosingEventArgs close = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                Hmi.Raise(dialog, "OnFormClosing", close);
+                Assert.True(close.Cancel);
+                Assert.False(dialog.Visible);
+                close = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
+                Hmi.Raise(dialog, "OnFormClosing", close);
+                Assert.False(close.Cancel);
 
                 Assert.False(chart.ConfigY1Axis.Auto);
                 Assert.Equal(40f, chart.ConfigY1Axis.max);

@@ -94,7 +94,10 @@ namespace Dorlario.HoningHMI.Controls.Charts
         }
         private void AxisSettingsControl_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Cancelled and hidden so the same instance, with its settings, can be shown again.
+            // A user's close is cancelled and hidden so the same instance, with its settings, can be
+            // shown again; an application exit or shutdown closes it.
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             e.Cancel = true;
             this.Hide();
         }
