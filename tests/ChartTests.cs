@@ -117,6 +117,14 @@ namespace Dorlario.HoningHMI.Controls.Tests
 
                 Assert.Equal(Color.Green.ToArgb(), chart.DataCollection[0].ChartColor.ToArgb());
                 Assert.Equal(Color.Green.ToArgb(), ((Text)box.Tag).Color.ToArgb());
+
+                // the Y2 axis, hidden while no series is on it, comes back with one
+                Panel y2 = Hmi.Find<Panel>(chart, "pl_Y2Axis");
+                Assert.Equal(0, y2.Width);
+                Hmi.Item<ToolStripMenuItem>(legend.ContextMenuStrip, "toolStripMenuItemSecond").PerformClick();
+                Hmi.Pump(100);
+                Assert.True(chart.DataCollection[0].Second);
+                Assert.True(y2.Width > 0);
             }
         }
 

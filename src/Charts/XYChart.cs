@@ -1141,6 +1141,12 @@ namespace Dorlario.HoningHMI.Controls.Charts {
         }
 
         private void InvalidateCtrl(bool chart) {
+            // The Y2 column, collapsed by its Paint while no shown series is on it, is never painted
+            // again: it is widened here once one is, and its Paint lays it out.
+            if (this.pl_Y2Axis.Width == 0 && this.WithYAxis && this.DataCollection.QueryChartsAxis(true, true).Count > 0) {
+                this.tableLayoutPanel1.ColumnStyles[columnY2Axis].SizeType = this.savedColumnStyle[columnY2Axis].SizeType;
+                this.tableLayoutPanel1.ColumnStyles[columnY2Axis].Width = this.savedColumnStyle[columnY2Axis].Width;
+            }
             float xMin = this.Config["X"].Auto ? dataCollection.GetXMin() : this.Config["X"].min;
             float xMax = this.Config["X"].Auto ? dataCollection.GetXMax() : this.Config["X"].max;
 
