@@ -309,8 +309,9 @@ namespace Dorlario.HoningHMI.Controls.Charts {
             // The bitmap is recreated only when the panel size changes. The whole chart is drawn
             // into it, so a partial invalidation shows the matching part of the chart.
             if (chartBitmap == null || chartBitmap.Width != this.pl_chart.Width || chartBitmap.Height != this.pl_chart.Height) {
+                chartBitmap?.Dispose();
                 chartBitmap = new Bitmap(this.pl_chart.Width, this.pl_chart.Height);
-                Graphics.FromImage(chartBitmap).Clear(Color.White);
+                using (Graphics g = Graphics.FromImage(chartBitmap)) g.Clear(Color.White);
             }
             using (Graphics grid = UseBitmap ? Graphics.FromImage(chartBitmap) : e.Graphics) {
                 
@@ -415,6 +416,7 @@ namespace Dorlario.HoningHMI.Controls.Charts {
 
             RectangleF r = new RectangleF(pLocation, size);
             g.DrawString(sText, this.labelFont, Brushes.Black, r, sf);
+            sf.Dispose();
         }
         #endregion
 
@@ -750,6 +752,8 @@ namespace Dorlario.HoningHMI.Controls.Charts {
 
         // draw only one chart-element, single elements can be updated here
         private void DrawChartElement(ChartData cd, Boolean onlyLastPoint) {
+            // a hidden series is not drawn
+            if (!cd.Show) return;
 
             // avoid redrawing whole chart
             using (Graphics grid = this.pl_chart.CreateGraphics()) {
