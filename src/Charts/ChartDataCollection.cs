@@ -26,15 +26,17 @@ namespace Dorlario.HoningHMI.Controls.Charts
 
         /// <summary>
         /// Hides Collection.Add so that names stay unique. A nameless item gets "Data " plus the
-        /// count plus one, so the third item becomes "Data 3". It returns false, and does not
-        /// subscribe, when the name is already taken.
+        /// count plus one, so the third item becomes "Data 3", or the next free number. It returns
+        /// false, and does not subscribe, when the name is already taken.
         /// </summary>
         public new bool Add(ChartData item)
         {
             // wenn kein Name vorhanden ist, neuen Namen erstellen
             if (String.IsNullOrEmpty(item.Name))
             {
-                item.Name = "Data " + (this.Count + 1).ToString();
+                int n = this.Count + 1;
+                while (this.Exists("Data " + n.ToString())) { n++; }
+                item.Name = "Data " + n.ToString();
             }
 
             // prüfen ob Namen schon in der Liste sind
@@ -64,7 +66,9 @@ namespace Dorlario.HoningHMI.Controls.Charts
             // wenn kein Name vorhanden ist, neuen Namen erstellen
             if (String.IsNullOrEmpty(item.Name))
             {
-                item.Name = "Data " + (this.Count + 1).ToString();
+                int n = this.Count + 1;
+                while (this.Exists("Data " + n.ToString())) { n++; }
+                item.Name = "Data " + n.ToString();
             }
 
             if (overrideExist && this.Any(chartData => chartData.Name == item.Name))
