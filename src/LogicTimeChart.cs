@@ -44,10 +44,10 @@ namespace Dorlario.HoningHMI.Controls
         public void Add(bool value)
         {
             // Only state changes are stored, so a steady signal adds nothing. Each entry marks the
-            // moment the value switched.
+            // moment the value switched; a switch within the same clock step replaces that step's entry.
             if (this.valuePairs.Count == 0 || value != this.valuePairs.ElementAt(this.valuePairs.Count - 1).Value)
             {
-                this.valuePairs.Add(DateTime.Now, value);
+                this.valuePairs[DateTime.Now] = value;
             }
         }
 
@@ -112,8 +112,11 @@ namespace Dorlario.HoningHMI.Controls
             l[0] = new PointF(0f, 0f );
             l[l.Count - 1] = new PointF(pnl_Draw.Width, 0f);
 
-            g.FillPolygon(p1.Brush, p);
-            g.FillPolygon(p2.Brush, l.ToArray());
+            using (Brush fill = p1.Brush)
+                g.FillPolygon(fill, p);
+            using (Brush fill = p2.Brush)
+                g.FillPolygon(fill, l.ToArray());
+            g.Dispose();
         }
 
     }

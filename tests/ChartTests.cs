@@ -304,6 +304,11 @@ namespace Dorlario.HoningHMI.Controls.Tests
             chart.Add(false);
 
             Assert.Equal(new[] { false, true, false }, values.Values.Cast<bool>());
+
+            // changes faster than the clock's step keep the last state
+            for (int i = 0; i < 100; i++)
+                chart.Add(i % 2 == 0);
+            Assert.False(values.Values.Cast<bool>().Last());
         }
     }
 }
