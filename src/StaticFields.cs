@@ -43,7 +43,8 @@ namespace Dorlario.HoningHMI.Controls
                 }
             }
 
-            designModeIsSet = true;
+            // Only a found design mode is kept: a control without site or parent yet tells nothing.
+            designModeIsSet = ret;
             designMode = ret;
             return ret;
         }
@@ -75,7 +76,8 @@ namespace Dorlario.HoningHMI.Controls
             { keyValue += b; }
 
 
-            keyValue = keyValue * keyList[keyList.Length - 1] * keyList[keyList.Length - 2];
+            // A missing last or second-to-last byte counts as 1: "" gives 0, "a" gives 97 * 97.
+            keyValue = keyValue * (keyList.Length > 0 ? keyList[keyList.Length - 1] : 1) * (keyList.Length > 1 ? keyList[keyList.Length - 2] : 1);
             return keyValue;
         }
         internal static int LastLogInUserRights = 1;

@@ -359,7 +359,8 @@ namespace Dorlario.HoningHMI.Controls.Tests
         public void GenerateKeyAndIsSet()
         {
             Assert.Equal((97 + 98 + 99) * 99 * 98, StaticFields.GenerateKey("abc"));
-            Assert.Throws<IndexOutOfRangeException>(() => StaticFields.GenerateKey("a"));
+            Assert.Equal(97 * 97, StaticFields.GenerateKey("a"));
+            Assert.Equal(0, StaticFields.GenerateKey(""));
             Assert.True(15.IsSet(5));
             Assert.False(15.IsSet(4095));
         }
