@@ -27,7 +27,8 @@ namespace Dorlario.HoningHMI.Controls.DrawElements
             if(this.DrawPath)
                 base.Draw(g);
             if(this.FillCircle)
-                g.FillPath(this.Pen.Brush, this.Path);
+                using (Brush brush = this.Pen.Brush)
+                    g.FillPath(brush, this.Path);
         }
 
         /// <summary>

@@ -17,7 +17,8 @@ namespace Dorlario.HoningHMI.Controls.DrawElements
             if(_filled)
             {
                 // Fills using the current path points, so the fill follows every Move.
-                g.FillPolygon(this.Pen.Brush, this.Path.PathPoints);
+                using (Brush brush = this.Pen.Brush)
+                    g.FillPolygon(brush, this.Path.PathPoints);
             }
         }
 

@@ -87,6 +87,7 @@ namespace Dorlario.HoningHMI.Controls.DrawElements
             Matrix m = new Matrix();
             m.Translate(deltaX, deltaY);
             _path.Transform(m);
+            m.Dispose();
         }
 
         /// <summary>
