@@ -347,29 +347,29 @@ namespace Dorlario.HoningHMI.Controls.Charts
         /// </summary>
         public float GetYMin(bool second)
         {
-            float xMin = float.MaxValue;
+            float yMin = float.MaxValue;
 
             var charts = this.QueryChartsAxis(second, true);
-            List<float> minXofCharts = new List<float>();
+            List<float> minYofCharts = new List<float>();
 
             foreach (var chart in charts)
             {
                 if (chart.MeasValues.Count > 0)
                 {
-                    minXofCharts.Add(chart.MeasValues.Min(p => p.Y));
+                    minYofCharts.Add(chart.MeasValues.Min(p => p.Y));
                 }
             }
 
-            if (minXofCharts.Count > 0)
+            if (minYofCharts.Count > 0)
             {
-                xMin = minXofCharts.Min();
+                yMin = minYofCharts.Min();
             }
             else
             {
-                xMin = 0;
+                yMin = 0;
             }
 
-            return xMin;
+            return yMin;
         }
 
         /// <summary>
@@ -377,29 +377,29 @@ namespace Dorlario.HoningHMI.Controls.Charts
         /// </summary>
         public float GetYMax(bool second)
         {
-            float xMax = float.MaxValue;
+            float yMax = float.MaxValue;
 
             var charts = this.QueryChartsAxis(second, true);
-            List<float> maxXofCharts = new List<float>();
+            List<float> maxYofCharts = new List<float>();
 
             foreach (var chart in charts)
             {
                 if (chart.MeasValues.Count > 0)
                 {
-                    maxXofCharts.Add(chart.MeasValues.Max(p => p.Y));
+                    maxYofCharts.Add(chart.MeasValues.Max(p => p.Y));
                 }
             }
 
-            if (maxXofCharts.Count > 0)
+            if (maxYofCharts.Count > 0)
             {
-                xMax = maxXofCharts.Max();
+                yMax = maxYofCharts.Max();
             }
             else
             {
-                xMax = 10;
+                yMax = 10;
             }
 
-            return xMax;
+            return yMax;
         }
 
 
