@@ -688,10 +688,10 @@ namespace Dorlario.HoningHMI.Controls.Charts {
                                     // DrawOptimized
                                     // X - Werte werden auf den Pixel genau abgebildet (float only)
                                     if (drawOptimized) {
-                                        float curYpos = (cd.MeasValues[i].X - minX) * xZoom;
+                                        float pointXpos = (cd.MeasValues[i].X - minX) * xZoom;
 
                                         // Y - Werte in welchem Bereich liegen wir
-                                        float minYpos = (float)(height - 2 - (cd.MeasValues[i].Y - yMin) * yZoom);
+                                        float pointYpos = height - 2 - (cd.MeasValues[i].Y - yMin) * yZoom;
 
                                         // Within one pixel column, lastMinY holds the lowest
                                         // screen point seen and lastMaxY the highest, both clamped
@@ -699,17 +699,17 @@ namespace Dorlario.HoningHMI.Controls.Charts {
                                         // column, the column is emitted as a vertical bar from
                                         // lastMinY to lastMaxY, so only about one bar is drawn per
                                         // pixel of width.
-                                        lastMinY = Math.Min(Math.Max(minYpos, lastMinY), height);          // needed starting min
-                                        lastMaxY = Math.Max(Math.Min(minYpos, lastMaxY), 0);               // needed starting max
+                                        lastMinY = Math.Min(Math.Max(pointYpos, lastMinY), height);          // needed starting min
+                                        lastMaxY = Math.Max(Math.Min(pointYpos, lastMaxY), 0);               // needed starting max
 
                                         // curXpos moves forward one pixel per emitted bar. Points
                                         // whose X stays below it are folded into the next bar, and
                                         // the first point is always taken.
-                                        if (curYpos >= curXpos || i == 0) {
-                                            if (curYpos >= 0 && curYpos <= width) {
+                                        if (pointXpos >= curXpos || i == 0) {
+                                            if (pointXpos >= 0 && pointXpos <= width) {
                                                 curXpos += 1;
-                                                points.Add(new PointF(curYpos, lastMinY));    // Starting from here
-                                                points.Add(new PointF(curYpos, lastMaxY));    // to here (like a bar)
+                                                points.Add(new PointF(pointXpos, lastMinY));    // Starting from here
+                                                points.Add(new PointF(pointXpos, lastMaxY));    // to here (like a bar)
 
                                                 lastMinY = 1;                                 // and reset variables
                                                 lastMaxY = height;
@@ -786,7 +786,7 @@ namespace Dorlario.HoningHMI.Controls.Charts {
                         maxY += 1;
                     }
 
-                    float yZoom = (float)(height - 2.0f) / (maxY - minY);
+                    float yZoom = (height - 2.0f) / (maxY - minY);
 
                     float xZoom = (float)width / (maxX - minX);
 
@@ -1297,7 +1297,7 @@ namespace Dorlario.HoningHMI.Controls.Charts {
                 // Sets the opposite state and then runs the click handler, which toggles it back,
                 // so the menu item ends at value and the chart repaints.
                 this.cMS_Chart_ShowGrid.Checked = !value;
-                this.cMS_Chart_ShowGrid_Click((object)this.cMS_Chart_ShowGrid, EventArgs.Empty);
+                this.cMS_Chart_ShowGrid_Click(this.cMS_Chart_ShowGrid, EventArgs.Empty);
             }
         }
 
@@ -1312,7 +1312,7 @@ namespace Dorlario.HoningHMI.Controls.Charts {
             set {
                 this.cMS_Chart_ShowZeroLine.Checked = !value;
                 // Reuses the grid click handler, which toggles whichever menu item is passed in.
-                this.cMS_Chart_ShowGrid_Click((object)this.cMS_Chart_ShowZeroLine, EventArgs.Empty);
+                this.cMS_Chart_ShowGrid_Click(this.cMS_Chart_ShowZeroLine, EventArgs.Empty);
             }
         }
 
