@@ -223,7 +223,7 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
         private void CheckPassword()
         {
             string pw = StaticFields.AccessSettings.Password;
-            string defaultPw = StaticFields.AccessSettings.AdminPassword;
+            string adminPw = StaticFields.AccessSettings.AdminPassword;
             string cryptString = CryptoLib.CryptString(this.txt_Password.Text);
             // Stopped first, so that a login starts a full countdown; a wrong entry ends every countdown.
             this.t_ResetProtection.Stop( );
@@ -238,7 +238,7 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
 
                 this.OnProtectionStatusEvent( this, new ProtectionStatusEventArgs( true, false, eChangedType.PasswortLogin ) );
             }
-            else if (defaultPw == cryptString)
+            else if (adminPw == cryptString)
             {
                 this.txt_Password.BackColor = Color.Green;
                 this.t_ResetProtection.Interval = StaticFields.AccessSettings.Time;
