@@ -53,14 +53,14 @@ namespace Dorlario.HoningHMI.Controls
 
         private void t_DrawNew_Tick(object sender, EventArgs e)
         {
-            var ok = this.valuePairs.Where(t => t.Key < DateTime.Now.Subtract(new TimeSpan(0, 0, 0, 0, 2 * this.Duration)));
+            var outdated = this.valuePairs.Where(t => t.Key < DateTime.Now.Subtract(new TimeSpan(0, 0, 0, 0, 2 * this.Duration)));
 
             // The newest entry older than the cutoff is kept because it gives the state at the
             // left edge. At least two entries are always left.
-            for (int i = 0; i < (ok.Count() - 1); i++)
+            for (int i = 0; i < (outdated.Count() - 1); i++)
             {
                 if (this.valuePairs.Count > 2)
-                    this.valuePairs.Remove(ok.ElementAt(i).Key);
+                    this.valuePairs.Remove(outdated.ElementAt(i).Key);
             }
 
             if (this.valuePairs.Count == 0)
