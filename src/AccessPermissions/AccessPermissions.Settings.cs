@@ -120,9 +120,9 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
 				XmlSerializer serializer = new XmlSerializer(typeof(Settings));
 				StringWriter sw = new StringWriter(new StringBuilder());
 				serializer.Serialize (sw, this);
-				string Moddedxml = sw.ToString();
+				string xml = sw.ToString();
 
-				string sb64 = Convert.ToBase64String(Encoding.UTF8.GetBytes(Moddedxml));
+				string sb64 = Convert.ToBase64String(Encoding.UTF8.GetBytes(xml));
 
 				FileStream stream = new FileStream(Settings.Filename, FileMode.Create);
 				new BinaryWriter(stream).Write(sb64);
