@@ -19,9 +19,7 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
             {
                 // An empty name becomes "User n" with n = Count + 1, e.g. "User 3" in a list of
                 // two, or the next n whose name is free.
-                int n = this.Count + 1;
-                while (this.Exists("User " + n.ToString())) { n++; }
-                item.UserName = "User " + n.ToString();
+                item.UserName = this.FreeUserName();
             }
             if (this.Where(level => level.UserName == item.UserName).Any())
                 return false;
@@ -32,9 +30,7 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
         {
             if (string.IsNullOrEmpty(item.UserName))
             {
-                int n = this.Count + 1;
-                while (this.Exists("User " + n.ToString())) { n++; }
-                item.UserName = "User " + n.ToString();
+                item.UserName = this.FreeUserName();
             }
             // Without overrideExist an existing name makes the later Add refuse the item.
             if (overrideExist && this.Where(level => level.UserName == item.UserName).Any())
@@ -55,6 +51,15 @@ namespace Dorlario.HoningHMI.Controls.AccessPermissions
                 result = !this.Where(level => level.UserName == item.UserName).Any();
             }
             return result;
+        }
+        /// <summary>
+        /// "User n" with n = Count + 1, or the next n whose name is free.
+        /// </summary>
+        private string FreeUserName()
+        {
+            int n = this.Count + 1;
+            while (this.Exists("User " + n.ToString())) { n++; }
+            return "User " + n.ToString();
         }
         public ProtectionLevel QueryLevel(string userName)
         {

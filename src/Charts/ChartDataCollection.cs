@@ -34,9 +34,7 @@ namespace Dorlario.HoningHMI.Controls.Charts
             // wenn kein Name vorhanden ist, neuen Namen erstellen
             if (String.IsNullOrEmpty(item.Name))
             {
-                int n = this.Count + 1;
-                while (this.Exists("Data " + n.ToString())) { n++; }
-                item.Name = "Data " + n.ToString();
+                item.Name = this.FreeName();
             }
 
             // prüfen ob Namen schon in der Liste sind
@@ -66,9 +64,7 @@ namespace Dorlario.HoningHMI.Controls.Charts
             // wenn kein Name vorhanden ist, neuen Namen erstellen
             if (String.IsNullOrEmpty(item.Name))
             {
-                int n = this.Count + 1;
-                while (this.Exists("Data " + n.ToString())) { n++; }
-                item.Name = "Data " + n.ToString();
+                item.Name = this.FreeName();
             }
 
             if (overrideExist && this.Any(chartData => chartData.Name == item.Name))
@@ -120,6 +116,16 @@ namespace Dorlario.HoningHMI.Controls.Charts
             return removed;
 
 
+        }
+
+        /// <summary>
+        /// "Data n" with n = Count + 1, or the next n whose name is free.
+        /// </summary>
+        private string FreeName()
+        {
+            int n = this.Count + 1;
+            while (this.Exists("Data " + n.ToString())) { n++; }
+            return "Data " + n.ToString();
         }
 
         /// <summary>
